@@ -1,0 +1,11 @@
+namespace Com.Google.Android.Gms.Common.Api
+{
+	/// <summary>
+	/// R must be a Result.
+	/// </summary>
+	public interface ResultCallback<R> where R : Result
+	{
+	
+		void onResult(R result);
+	}
+}
