@@ -111,14 +111,14 @@ public class CustomerManager : MonoBehaviour
         Customer sendingCustomer = null;
 
         // Takes the first customer not yet sent, then rotates the array so that customer moves to
-        // the last index; e.g. with five customers and index 0 free, entries 1..4 shift down and
-        // the sent one lands at index 4.
+        // the last index; e.g. with five customers and index 1 free, entries 2..4 shift down and
+        // the sent one lands at index 4, while entry 0 stays.
         for (int i=0; i< customer.Length; i++) {
             if (!customer[i].isSent)
             {
                 customer[i].isSent = true;
                 sendingCustomer = customer[i];
-                for (int j = 0; j < customer.Length-1; j++) {
+                for (int j = i; j < customer.Length-1; j++) {
                     if (customer[j] != null)
                     {
                         customer[j] = customer[j + 1];

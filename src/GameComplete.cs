@@ -1,11 +1,7 @@
-using ConsoliDLL;
 using DG.Tweening;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening.Plugins.Options;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Core.PathCore;
 
 public class GameComplete : MonoBehaviour
 {

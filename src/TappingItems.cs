@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Base of everything tapped in the kitchen; isClickable lets a scene switch an item's taps off.
+/// </summary>
+public class TappingItems : MonoBehaviour, IPointerClickHandler
+{
+    [Header("Tapping")]
+    public bool isClickable = true;
+
+    /// <summary>
+    /// Does nothing here; each tapped item gives its own action.
+    /// </summary>
+    public virtual void OnPointerClick(PointerEventData eventData)
+    {
+
+    }
+}
