@@ -67,6 +67,8 @@ public class LevelTests : Scene
         Assert.Equal("/100", TextOf("OfTarget"));
         Assert.Equal(0, Time.timeScale);
         Assert.Equal(0, PlayerPrefs.GetInt(GameConstants.levelNumber + 12, 0));
+        Run("tap SkipLevel");
+        Assert.Contains("Level Skiped WatchVideo Button Clicked", output.ToString());
     }
 
     [Fact]
