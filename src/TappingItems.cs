@@ -10,10 +10,13 @@ public class TappingItems : MonoBehaviour, IPointerClickHandler
     public bool isClickable = true;
 
     /// <summary>
-    /// Does nothing here; each tapped item gives its own action.
+    /// A plain item only answers a tap with the tap sound; each kind gives its own action.
     /// </summary>
     public virtual void OnPointerClick(PointerEventData eventData)
     {
-
+        if (isClickable)
+        {
+            SoundManager._instance.itemTapSound(1);
+        }
     }
 }
