@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,18 +7,18 @@ public class KitchenTests : Scene
     public void FriesGoIntoFreeUnlockedHoldersAndAreServed()
     {
         Run("wait 2", "tap Fryer", "wait 4.5");
-        Assert.Equal(2, Host.FindAll("Fries(Clone)").Count);
+        Assert.Equal(2, Count("Fries(Clone)"));
         Assert.False(Find<FriesHolder>("FriesHolder1").isFree);
         Assert.False(Find<FriesHolder>("FriesHolder2").isFree);
 
         // Holders 3 and 4 are locked, so a second batch has nowhere to go.
         Run("tap Fryer", "wait 4.5");
-        Assert.Equal(2, Host.FindAll("Fries(Clone)").Count);
+        Assert.Equal(2, Count("Fries(Clone)"));
 
         Run("tap Fries(Clone)", "wait 0.5");
         Assert.Equal(new[] { "A1", "Garbage" }, Find<Customer>("Customer1").orderID);
         Assert.True(Find<FriesHolder>("FriesHolder1").isFree);
-        Assert.Single(Host.FindAll("Fries(Clone)"));
+        Assert.Equal(1, Count("Fries(Clone)"));
     }
 
     [Fact]
@@ -33,7 +32,7 @@ public class KitchenTests : Scene
         Assert.NotNull(Find<Plate>("Plate2").bunOnPlate.GetComponent<SausagesBun>());
         // Plates 3 and 4 are locked: the third bun is thrown away.
         Assert.Null(Find<Plate>("Plate3").bunOnPlate);
-        Assert.Single(Host.FindAll("PattyBun(Clone)"));
+        Assert.Equal(1, Count("PattyBun(Clone)"));
     }
 
     [Fact]
@@ -43,14 +42,15 @@ public class KitchenTests : Scene
         PattyStove stove = Find<PattyStove>("PattyStove1");
         Assert.False(stove.isFree);
         // The second stove is locked, so the second raw patty is thrown away.
-        Meat patty = Assert.Single(Host.FindAll("Patty(Clone)")).GetComponent<Meat>();
+        Assert.Equal(1, Count("Patty(Clone)"));
+        Meat patty = Find<Meat>("Patty(Clone)");
         Run("wait 5.1");
         Assert.True(patty.isCooked);
         Assert.False(patty.isBurnt);
         Run("wait 8");
         Assert.True(patty.isBurnt);
         Run("tap Patty(Clone)");
-        Assert.Empty(Host.FindAll("Patty(Clone)"));
+        Assert.Equal(0, Count("Patty(Clone)"));
         Assert.True(stove.isFree);
 
         // Cooked meat waits on its stove until a plate holds its kind of bun.
@@ -71,7 +71,7 @@ public class KitchenTests : Scene
     public void VegetableMakesAPattyBurgerA2()
     {
         Run("tap Lettuce");
-        Assert.Empty(Host.FindAll("Lettuce(Clone)"));
+        Assert.Equal(0, Count("Lettuce(Clone)"));
 
         Run("tap SausagesBun", "tap Sausage", "tap PattyBun", "tap Patty", "wait 5.1", "tap Sausage(Clone)", "tap Patty(Clone)", "wait 2.5");
         Assert.Equal("Tap the lettuce to put it on the burger.", TextOf("TutorialText"));
@@ -108,7 +108,7 @@ public class KitchenTests : Scene
         Assert.NotNull(plate.bunOnPlate);
         Run("tap Plate1");
         Assert.Null(plate.bunOnPlate);
-        Assert.Empty(Host.FindAll("SausagesBun(Clone)"));
+        Assert.Equal(0, Count("SausagesBun(Clone)"));
 
         GameObject rice = new GameObject("Rice");
         rice.AddComponent<Rice>().idOfProduct = "E1";

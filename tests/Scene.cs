@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -37,6 +38,9 @@ public abstract class Scene : IDisposable
     protected static string SpriteOf(GameObject go) => go.GetComponent<Image>().sprite.name;
 
     protected static bool Shown(string name) => Host.Find(name) != null;
+
+    /// <summary>How many active objects of that name the start's show lists.</summary>
+    protected static int Count(string name) => Regex.Matches(Host.Describe(), "^ *" + Regex.Escape(name) + "( |$)", RegexOptions.Multiline).Count;
 
     /// <summary>A level with a 10-second clock whose goal is met by serving the fries-only customer.</summary>
     protected static void CompleteLevel()

@@ -241,8 +241,6 @@ namespace UnityEngine
         /// <summary>The first active object of that name.</summary>
         public static GameObject Find(string name) => objects.Find(go => go.name == name && go.activeInHierarchy);
 
-        public static List<GameObject> FindAll(string name) => objects.FindAll(go => go.name == name && go.activeInHierarchy);
-
         /// <summary>
         /// Taps the first active object of that name that takes taps (an image with raycasts off
         /// does not): its click handlers, then its enabled button. False when there is none.
