@@ -109,8 +109,7 @@ public class GameManager : MonoBehaviour
 
     public void customerTimeOutSendNext()
     {
-        uiManager.descreaseCustomerCounter();
-        sendNextCustomer();
+        customerSevedSendNextCustomer();
     }
 
     /// <summary>
