@@ -44,8 +44,8 @@ public class GameComplete : MonoBehaviour
         if (gameManager.levelNumber != 30)
         {
             PlayerPrefs.SetInt(GameConstants.levelNumber + (gameManager.levelNumber + 1), 1);
-            PlayerPrefs.SetInt(GameConstants.levelNumber + GameConstants.subLevels + gameManager.levelNumber, gameManager.subLevelNumber + 1);
         }
+        PlayerPrefs.SetInt(GameConstants.levelNumber + GameConstants.subLevels + gameManager.levelNumber, gameManager.subLevelNumber + 1);
 
         SoundManager._instance.stopMusic();
         SoundManager._instance.levelCompleteSound();
@@ -225,7 +225,7 @@ public class GameComplete : MonoBehaviour
     {
         ConsoliGSSUtills.logScreen("Level Skiped WatchVideo Button Clicked");
         SoundManager._instance.buttonSound();
-        giveRewardOnVideo();
+        GameConstants.checkForWatchVideo = "GameComplete";
         ConsoliGSSUtills.showRewardedVideo();
     }
 

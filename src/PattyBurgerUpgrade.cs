@@ -22,7 +22,7 @@ public class PattyBurgerUpgrade : UpgradeItems
             unlockedNumber = 1;
             priceOfUpgrade = 500;
             advantageFrom = 14;
-            advantageTo = 27;
+            advantageTo = 18;
             quantityFrom = 1;
             quantityTo = 1;
             changeStatusOfUpgradeItem(false);

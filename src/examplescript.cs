@@ -9,9 +9,13 @@ public class exampleScript : MonoBehaviour, IGSSInAppPurchases
 
 	void Start()
 	{
-		// Subscribes in Start with no matching unsubscribe, so the handler stays attached after
-		// this object is destroyed.
+		// The event is static, so OnDestroy removes this handler again.
 		ConsoliAds.onRewardedVideoAdCompletedEvent += onRewardedVideoAdCompleted;
+	}
+
+	void OnDestroy()
+	{
+		ConsoliAds.onRewardedVideoAdCompletedEvent -= onRewardedVideoAdCompleted;
 	}
 
 	public void purchaseIAppItem()

@@ -58,6 +58,8 @@ public class LevelTests : Scene
     [Fact]
     public void TheLevelFailsWhenItsGoalIsNotMet()
     {
+        // As an earlier video from the level-complete screen leaves it.
+        GameConstants.checkForWatchVideo = "GameComplete";
         Run("wait 132");
         GameManager game = Find<GameManager>("GameManager");
         Assert.True(game.isGameCompleted);
@@ -69,6 +71,8 @@ public class LevelTests : Scene
         Assert.Equal(0, PlayerPrefs.GetInt(GameConstants.levelNumber + 12, 0));
         Run("tap SkipLevel");
         Assert.Contains("Level Skiped WatchVideo Button Clicked", output.ToString());
+        // One reward, for the video that played.
+        Assert.Equal(20, ItemsEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME);
     }
 
     [Fact]
@@ -88,6 +92,16 @@ public class LevelTests : Scene
         // A completed level ignores the back key.
         Run("key escape");
         Assert.False(Shown("ExitDialogue"));
+    }
+
+    [Fact]
+    public void TheLastLevelSavesItsSubLevelAndUnlocksNoLevel()
+    {
+        Run("wait 0.1");
+        ItemsEconomy.instance.levelNumber = 30;
+        CompleteLevel();
+        Assert.Equal(2, PlayerPrefs.GetInt(GameConstants.levelNumber + GameConstants.subLevels + 30, 0));
+        Assert.Equal(0, PlayerPrefs.GetInt(GameConstants.levelNumber + 31, 0));
     }
 
     [Fact]
