@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 
-using DG.Tweening;
-
 
 public class CustomerManager : MonoBehaviour
 {
