@@ -42,7 +42,6 @@ public class PattyMeatUpgrade : UpgradeItems
                 advantageImage[i] = changeAdvantageImage[i];
             }
             advantageFrom = ItemsEconomy.instance.PRICE_OF_RICE;
-            ;
             advantageTo = ItemsEconomy.instance.PRICE_OF_RICE + 5;
             quantityFrom = 1;
             quantityTo = 1;

@@ -38,7 +38,6 @@ public class StoveUpgrade : UpgradeItems
             unlockedNumber = 2;
             priceOfUpgrade = 700;
             advantageFrom = ItemsEconomy.instance.TIMER_OF_COOKING_SAUSAGES_STOVE;
-            ;
             // Level 2 shows the sausage timer cut by 3, e.g. 15 to 12.
             advantageTo = ItemsEconomy.instance.TIMER_OF_COOKING_SAUSAGES_STOVE - 3;
             quantityFrom = 3;
