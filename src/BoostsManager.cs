@@ -47,7 +47,7 @@ public class BoostsManager : MonoBehaviour
 			okStatus = 1;
 			priceText.gameObject.SetActive (true);
 		} else {
-			textForStatment.text = boostItem.GetComponent<Boosts> ().textForStatemt.ToString ();
+			textForStatment.text = boostItem.GetComponent<Boosts> ().textForStatemt;
 			// Coins still needed; for example, a boost costing 120 with a balance of 80 shows
 			// "Need 40".
 			moreCoinsRequired = boostsReqCoins - totalCoins;
@@ -58,7 +58,7 @@ public class BoostsManager : MonoBehaviour
 		dialogueInformationPart.SetActive (true);
 		// Sets the same statement text in both branches, so the assignment in the else branch has
 		// no extra effect.
-		textForStatment.text = boostItem.GetComponent<Boosts> ().textForStatemt.ToString ();
+		textForStatment.text = boostItem.GetComponent<Boosts> ().textForStatemt;
 		bootsDialogue.transform.parent.gameObject.SetActive (true);
 		bootsDialogue.SetActive (true);
 		bootsDialogue.transform.DOScale(new Vector3(1.2f,1.2f,1.2f),0.2f).OnComplete(()=>{

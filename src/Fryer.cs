@@ -43,7 +43,7 @@ public class Fryer : TappingItems {
             timer.transform.DOScale(new Vector3(1.1f,1.1f,1.1f),0.2f).OnComplete (()=>{
                 timer.transform.DOScale(new Vector3(0.9f,0.9f,0.9f),0.2f);
             });
-            timer.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1,(float)ItemsEconomy.instance.TIMER_OF_FRYER).OnComplete(()=>{
+            timer.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1,ItemsEconomy.instance.TIMER_OF_FRYER).OnComplete(()=>{
                 timer.transform.DOScale (new Vector3 (0.7f, 0.7f, 0.7f), 0.1f).OnComplete (()=>{
 				timer.SetActive (false);
 			});
@@ -52,7 +52,7 @@ public class Fryer : TappingItems {
 
             // A scale tween to the current scale is used only as a timer with the same length as
             // the fill bar.
-            transform.DOScale(Vector3.one,(float)ItemsEconomy.instance.TIMER_OF_FRYER).OnComplete (()=>{
+            transform.DOScale(Vector3.one,ItemsEconomy.instance.TIMER_OF_FRYER).OnComplete (()=>{
                 isWorking = false;
                 for(int i = 0; i < thingsToOn.Length; i++) {
                     thingsToOn[i].SetActive(false);

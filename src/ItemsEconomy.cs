@@ -59,7 +59,7 @@ public class ItemsEconomy : MonoBehaviour
 		// Resources.Load returns null if no GameData text asset is bundled, and the next line
 		// would then throw.
 		TextAsset gameDataAsset = (TextAsset)Resources.Load ("GameData", typeof(TextAsset));
-		readerJsonData = gameDataAsset.text.ToString ();
+		readerJsonData = gameDataAsset.text;
 		orderData = JsonMapper.ToObject (readerJsonData);
 		// Loads a fixed level: level index 11, sub-level 2 (index 1).
 		initializeData (11, 2);
