@@ -177,7 +177,7 @@ public class GameComplete : MonoBehaviour
         if (adsShownCounter == 2)
         {
             ConsoliGSSUtills.logScreen("GamePlay Ad Shown");
-            ConsoliGSSUtills.showAd(2);
+            ConsoliGSSUtills.showAd((int)AdPlacementType.GAME_PLAY);
             adsShownCounter = 0;
         }
         adsShownCounter++;

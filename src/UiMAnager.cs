@@ -34,7 +34,7 @@ public class UiMAnager : MonoBehaviour
     {
         SoundManager._instance.buttonSound(1);
         SoundManager._instance.popUpSound(1);
-        ConsoliGSSUtills.showAd(3);
+        ConsoliGSSUtills.showAd((int)AdPlacementType.LEVEL_PAUSE);
         ConsoliGSSUtills.logScreen("Pause Button Clicked from Home Button");
 
         pauseDialogue.transform.parent.gameObject.SetActive(true);
@@ -69,7 +69,7 @@ public class UiMAnager : MonoBehaviour
     {
         SoundManager._instance.buttonSound(1);
         SoundManager._instance.popDownSound(1);
-        ConsoliGSSUtills.showAd(1);
+        ConsoliGSSUtills.showAd((int)AdPlacementType.MAIN_MENU);
         ConsoliGSSUtills.logScreen("Home Button Clicked from Home Button");
 
         // The next scene must not start with time frozen by the pause dialog.
