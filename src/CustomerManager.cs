@@ -104,7 +104,7 @@ public class CustomerManager : MonoBehaviour
         gameManager.customerTimeOutSendNext();
     }
 
-    public void sendCustomerWithOrder(List<string> orderIDs, int isThumbsUpTarget) {
+    public void sendCustomerWithOrder(List<string> orderIDs, int targetedObjectNumber) {
 
         Customer sendingCustomer = null;
 
@@ -139,7 +139,7 @@ public class CustomerManager : MonoBehaviour
                     customerStayPosition[j].isOccupied = true;
                     customerOnTableList.Add(sendingCustomer);
                     sendingCustomer.customerStayPosition = customerStayPosition[j];
-                    sendingCustomer.sendCustomerWithOrder(orderIDs, isThumbsUpTarget);
+                    sendingCustomer.sendCustomerWithOrder(orderIDs, targetedObjectNumber);
                     break;
                 }
             }
@@ -186,18 +186,18 @@ public class CustomerManager : MonoBehaviour
     }
 
     IEnumerator checkIfAllPositionsAreFree() {
-        bool willThisWork = false;
+        bool isAnyPositionOccupied = false;
         yield return new WaitForSeconds(3f);
         for (int i=0; i<customerStayPosition.Length;i++) {
             if (customerStayPosition[i].isOccupied)
             {
-                willThisWork = true;
+                isAnyPositionOccupied = true;
             }
         }
 
         // Game completion runs only when no spot is occupied after the delay and the game is not
         // already completed.
-        if (!willThisWork && !gameManager.isGameCompleted)
+        if (!isAnyPositionOccupied && !gameManager.isGameCompleted)
             gameManager.commonThingsOnGameComplete();
     }
 
