@@ -67,7 +67,7 @@ public class BoostsManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clicks the on cross buttn.
+	/// Closes the boost dialog.
 	/// </summary>
 	public void clickOnCrossButtn()
 	{
@@ -86,9 +86,8 @@ public class BoostsManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Shows the information.
+	/// Shows what a locked boost needs before it unlocks.
 	/// </summary>
-	/// <param name="unlockReqString">Unlock req string.</param>
 	public void showInformation(string unlockReqString)
 	{
 		informationOfunlockItem.text = unlockReqString;
@@ -100,7 +99,7 @@ public class BoostsManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clicks the on ok button.
+	/// Buys the boost shown in the dialog, or opens the shop when the coins are short.
 	/// </summary>
 	public void clickOnOkButton()
 	{
